@@ -26,7 +26,11 @@ public static class Example {
 				frames = int.Parse(name);
 				break;
 			case "touch":
-				GameObject.Find(name).SendMessage("OnTriggerEnter2D", GameObject.Find("Player").GetComponent<Collider2D>());
+				// the first object of that name whose trigger is still on
+				GameObject touched = GameObject.scene.Find(o => o.name == name && o.GetComponent<Collider2D>().enabled);
+				if (touched) {
+					touched.SendMessage("OnTriggerEnter2D", GameObject.Find("Player").GetComponent<Collider2D>());
+				}
 				break;
 			case "click":
 				Input.mousePosition = GameObject.Find(name).transform.position;
@@ -69,11 +73,15 @@ public static class Example {
 		fader.menu = level == "Menu";
 		if (level == "Menu") {
 			Text("Highscore", "").AddComponent<Highscore>().currentLevel = 1;
+			Text("Highscore2", "").AddComponent<Highscore>().currentLevel = 2;
 			Text("Deaths", "").AddComponent<DeathScore>();
 			return;
 		}
 		camera.AddComponent<CameraVelocity>().speed = 2;
-		new GameObject("Game Over").AddComponent<GameOver>().levelName = level;
+		GameOver gameOver = new GameObject("Game Over").AddComponent<GameOver>();
+		gameOver.levelName = level;
+		// Level2 and Level3 keep their own high scores; any other game level is level 1
+		gameOver.currentLevel = level == "Level2" ? 2 : level == "Level3" ? 3 : 1;
 		ParticleEffectHelper effects = new GameObject("Effects").AddComponent<ParticleEffectHelper>();
 		effects.explosionEffect = new GameObject("Explosion");
 		effects.coinEffect = new GameObject("Sparkle");
@@ -81,7 +89,10 @@ public static class Example {
 		GameObject player = new GameObject("Player");
 		player.tag = "Player";
 		player.AddComponent<Collider2D>();
-		Sprite("Coin_0", 3).AddComponent<Collision>().coin = Clip("coin");
+		// coins are known by the name Coin_0; enough of them for every stage
+		for (int i = 0; i < 70; i++) {
+			Sprite("Coin_0", 10 + i).AddComponent<Collision>().coin = Clip("coin");
+		}
 		Sprite("Spike", 6).AddComponent<Collision>().explosion = Clip("explosion");
 		Sprite("Riddle Coin", 9).AddComponent<CoinCollision>().coin = Clip("riddle coin");
 		Text("Hint", "Collect the coins, dodge the spikes").AddComponent<FadeMeOut>().isText = true;
@@ -113,6 +124,7 @@ public static class Example {
 		gameObject.transform.position = new Vector3(x, 0, 0);
 		gameObject.AddComponent<AudioSource>();
 		gameObject.AddComponent<SpriteRenderer>();
+		gameObject.AddComponent<Collider2D>();
 		return gameObject;
 	}
 

@@ -45,6 +45,7 @@ public class CoinCollision : MonoBehaviour {
 			audio.PlayOneShot(coin);
 			ParticleEffectHelper.Instance.RiddleCoinEffect(other.transform.position);
 			renderer.enabled = false;
+			collider2D.enabled = false;
 			
 			compareValues();
         }

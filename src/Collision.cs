@@ -52,6 +52,7 @@ public class Collision : MonoBehaviour {
 				
 				//hide the coin sprite
 				renderer.enabled = false;
+				collider2D.enabled = false;
 								
 				// A plain coin always adds one point.
 				scoreObject.SendMessage("addScore", 1);

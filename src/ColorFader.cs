@@ -90,37 +90,37 @@ public class ColorFader : MonoBehaviour {
         myScore = scorScript.score;
           
         
-        // The done flag alternates so each threshold fires only once. Checks need exact score
-        // values.
+        // The done flag alternates so each threshold fires only once. Each check takes the scores up
+        // to the next threshold, as a riddle coin can jump past one.
         if(myScore < 9 && done == false){
 	        changeStyle();
 	    }
 	    
-	    if(myScore == 10 && done == true){
+	    if(myScore >= 10 && myScore < 20 && done == true){
 	        changeStyle2();
 	    }
 	    
-	    if(myScore == 20 && done == false){
+	    if(myScore >= 20 && myScore < 30 && done == false){
 	        changeStyle();
 	    }
 	    
-	    if(myScore == 30 && done == true){
+	    if(myScore >= 30 && myScore < 40 && done == true){
 	        changeStyle2();
 	    }
 	    
-	    if(myScore == 40 && done == false){
+	    if(myScore >= 40 && myScore < 50 && done == false){
 	        changeStyle();
 	    }
 	    
-        if(myScore == 50 && done == true){
+        if(myScore >= 50 && myScore < 60 && done == true){
 	        changeStyle2();
 	    }
 	    
-	    if(myScore == 60 && done == false){
+	    if(myScore >= 60 && myScore < 70 && done == false){
 	        changeStyle();
 	    }
 	    
-        if(myScore == 70 && done == true){
+        if(myScore >= 70 && done == true){
 	        changeStyle2();
 	    }
 	}

@@ -67,10 +67,10 @@ public class GameOver : MonoBehaviour {
     }
     
     void Highscore(int playerScore){
-        // Only the level 1 key is written. Since GetInt returns 0 when unset, any positive first
+        // Each level writes its own key. Since GetInt returns 0 when unset, any positive first
         // score is stored.
-        if(playerScore > PlayerPrefs.GetInt("Highscore1")){
-            PlayerPrefs.SetInt("Highscore1", playerScore);
+        if(playerScore > PlayerPrefs.GetInt("Highscore" + currentLevel)){
+            PlayerPrefs.SetInt("Highscore" + currentLevel, playerScore);
         }
     }
     

@@ -47,6 +47,14 @@ public class JobTests {
 		Example.Play("frames 35");
 		Assert.Equal(2, PlayerPrefs.GetInt("Highscore1"));
 		Assert.Equal(2, PlayerPrefs.GetInt("DeathCount"));
+
+		// each level keeps its own high score
+		Example.Play("load Level2");
+		Example.Play("touch Coin_0");
+		Example.Play("touch Spike");
+		Example.Play("frames 35");
+		Assert.Equal(1, PlayerPrefs.GetInt("Highscore2"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Highscore1"));
 	}
 
 	[Fact]
@@ -75,6 +83,12 @@ public class JobTests {
 		System.Console.SetOut(standard);
 		Assert.StartsWith("Stage 2: ", Text("Stage"));
 		Assert.Contains("sound song", console.ToString());
+
+		// a riddle coin's +3 jumps past 20, and the stage still changes
+		GameObject.Find("gui_score").SendMessage("addScore", 9);
+		GameObject.Find("gui_score").SendMessage("addScore", 3);
+		Example.Play("frames 1");
+		Assert.StartsWith("Stage 3: ", Text("Stage"));
 
 		Example.Play("load Menu");
 		Assert.Contains(Text("Stage"), stages);

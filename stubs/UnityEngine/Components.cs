@@ -13,7 +13,9 @@ namespace UnityEngine {
 		public Sprite sprite;
 	}
 
-	public class Collider2D : Component {}
+	public class Collider2D : Component {
+		public bool enabled = true;
+	}
 
 	public class GUIText : Component {
 		public string text;

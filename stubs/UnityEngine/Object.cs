@@ -89,6 +89,7 @@ namespace UnityEngine {
 		public AudioSource audio { get { return gameObject.GetComponent<AudioSource>(); } }
 		public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
 		public GUIText guiText { get { return gameObject.GetComponent<GUIText>(); } }
+		public Collider2D collider2D { get { return gameObject.GetComponent<Collider2D>(); } }
 	}
 
 	public class Transform : Component {
