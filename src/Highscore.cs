@@ -33,8 +33,7 @@ public class Highscore : MonoBehaviour {
     
         // Releasing R resets only the level 1 high score to 0.
         if(Input.GetKeyUp(KeyCode.R)){
-            int soundOff = 0;
-            PlayerPrefs.SetInt("Highscore1", soundOff);
+            PlayerPrefs.SetInt("Highscore1", 0);
         }
     }
 }
