@@ -86,8 +86,7 @@ public class ColorFader : MonoBehaviour {
         Camera.main.backgroundColor = Color.Lerp(Camera.main.backgroundColor, Color00, Time.deltaTime * fadeTime);
         
    
-        Score scorScript = scoreObject.GetComponent<Score>();
-        myScore = scorScript.score;
+        myScore = scoreObject.GetComponent<Score>().score;
           
         
         // The done flag alternates so each threshold fires only once. Each check takes the scores up
