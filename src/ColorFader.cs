@@ -10,12 +10,12 @@ public class ColorFader : MonoBehaviour {
 
     public float fadeTime = 0.001f;
 
-    Color Color00 = Color.red;                     // default fade color
+    Color fadeColor = Color.red;                   // default fade color
     Color Color01 = Color.red;                     // default fade color
 
     private float addToColor;
 
-    private int activeObject1 ;
+    private int activeTheme ;
 
     public bool menu;
     
@@ -31,7 +31,7 @@ public class ColorFader : MonoBehaviour {
     
     
     void Start() {
-        Color00 = new Color(Random.Range(0.2f, 0.5f), Random.Range(0.2f, 0.5f), Random.Range(0.2f, 0.5f));
+        fadeColor = new Color(Random.Range(0.2f, 0.5f), Random.Range(0.2f, 0.5f), Random.Range(0.2f, 0.5f));
                 
         audioPlayer = GameObject.Find("Music Manager");
         
@@ -54,13 +54,13 @@ public class ColorFader : MonoBehaviour {
                 guiStageName.text = stages[activeStage];
             }
             
-            Color00 = new Color(Random.Range(0.4f, 0.5f), Random.Range(0.4f, 0.5f), Random.Range(0.4f, 0.5f));
-            // activeObject1 starts at 0, so the first call disables themes[0]. The new pick may
+            fadeColor = new Color(Random.Range(0.4f, 0.5f), Random.Range(0.4f, 0.5f), Random.Range(0.4f, 0.5f));
+            // activeTheme starts at 0, so the first call disables themes[0]. The new pick may
             // repeat the old index and turn it back on.
-            themes[activeObject1].SetActive(false);
+            themes[activeTheme].SetActive(false);
             
-            activeObject1 = Random.Range(0, themes.Length);
-            themes[activeObject1].SetActive(true);
+            activeTheme = Random.Range(0, themes.Length);
+            themes[activeTheme].SetActive(true);
             
             currentStage++;
             
@@ -83,7 +83,7 @@ public class ColorFader : MonoBehaviour {
     void Update() {
         // At 60 fps with the default fadeTime of 0.001, each frame closes about 0.0017% of the gap
         // to the target colour.
-        Camera.main.backgroundColor = Color.Lerp(Camera.main.backgroundColor, Color00, Time.deltaTime * fadeTime);
+        Camera.main.backgroundColor = Color.Lerp(Camera.main.backgroundColor, fadeColor, Time.deltaTime * fadeTime);
         
    
         myScore = scoreObject.GetComponent<Score>().score;
