@@ -47,7 +47,7 @@ public class GameNav : MonoBehaviour {
         if (Input.GetMouseButtonDown(0))
 		{
 		
-		    Vector2 worldPoint = (Vector2)Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		    Vector2 worldPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		    // Buttons are found by comparing the hit collider's transform with each button, so
 		    // each collider must sit on the button object itself.
 		    Collider2D hit = Physics2D.OverlapPoint( worldPoint );

@@ -5,7 +5,7 @@ namespace UnityEngine {
 
 		public float x, y;
 
-		public static explicit operator Vector2 (Vector3 v) {
+		public static implicit operator Vector2 (Vector3 v) {
 			return new Vector2 { x = v.x, y = v.y };
 		}
 	}
